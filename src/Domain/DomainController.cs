@@ -513,7 +513,7 @@ namespace CnC64MapConverter.Domain
     /// <summary>
     /// Two-byte map cell value kept as separate high and low bytes.
     /// </summary>
-    public class CnCMapCell : IComparable<CnCMapCell>, IComparable
+    public class CnCMapCell : IComparable<CnCMapCell>, IComparable, IEquatable<CnCMapCell>
     {
         public byte HighByte { get; set; }
         public byte LowByte { get; set; }
