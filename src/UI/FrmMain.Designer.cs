@@ -43,6 +43,7 @@ namespace CnC64MapConverter.UI
 			this.lblLoadedFile = new System.Windows.Forms.Label();
 			this.rdbSortN64 = new System.Windows.Forms.RadioButton();
 			this.rdbSortPC = new System.Windows.Forms.RadioButton();
+			this.btnAddValue = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// btnLoadPair
@@ -311,12 +312,24 @@ namespace CnC64MapConverter.UI
 			this.rdbSortPC.UseVisualStyleBackColor = true;
 			this.rdbSortPC.CheckedChanged += new System.EventHandler(this.SortOrderChanged);
 			// 
+			// btnAddValue
+			// 
+			this.btnAddValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.btnAddValue.Location = new System.Drawing.Point(148, 309);
+			this.btnAddValue.Name = "btnAddValue";
+			this.btnAddValue.Size = new System.Drawing.Size(151, 23);
+			this.btnAddValue.TabIndex = 104;
+			this.btnAddValue.Text = "Add value...";
+			this.btnAddValue.UseVisualStyleBackColor = true;
+			this.btnAddValue.Click += new System.EventHandler(this.BtnAddValue_Click);
+			// 
 			// FrmMain
 			// 
 			this.AllowDrop = true;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(484, 361);
+			this.Controls.Add(this.btnAddValue);
 			this.Controls.Add(this.rdbSortPC);
 			this.Controls.Add(this.rdbSortN64);
 			this.Controls.Add(this.lblLoadedFile);
@@ -379,5 +392,6 @@ namespace CnC64MapConverter.UI
 		private System.Windows.Forms.Label lblLoadedFile;
 		private System.Windows.Forms.RadioButton rdbSortN64;
 		private System.Windows.Forms.RadioButton rdbSortPC;
+		private System.Windows.Forms.Button btnAddValue;
 	}
 }

@@ -461,7 +461,11 @@ namespace CnC64MapConverter.UI
 			if (cell == null)
 				return;
 
-			FrmValueEdit f				= new FrmValueEdit(cell.N64Value);
+			OpenValueEditor(cell.N64Value);
+		}
+		private void OpenValueEditor(int scanKey)
+		{
+			FrmValueEdit f				= new FrmValueEdit(scanKey);
 			f.StartPosition		= FormStartPosition.CenterParent;
 			DialogResult result	= f.ShowDialog(this);
 
@@ -469,6 +473,12 @@ namespace CnC64MapConverter.UI
 			// re-sorted.
 			if (result == DialogResult.OK)
 				ReloadScanResults(f.NewKey);
+		}
+
+		//Adding a value the scan missed
+		private void BtnAddValue_Click(object sender, EventArgs e)
+		{
+			OpenValueEditor(-1);
 		}
 
 		//File drag/drop
