@@ -314,8 +314,9 @@ namespace CnC64MapConverter.UI
 			// at the same index is replaced and an unchanged one only gets its sort flag updated.
 			if (items.Count == scanData.Count)
 			{
-				// In-place replacement keeps the list box from being rebound when the item count
-				// is unchanged; rebinding would reset scroll position and selection.
+				// In-place replacement keeps the data source bound when the item count is
+				// unchanged; ResetBindings then has the list box read the replaced items again,
+				// since not every list box follows a single replaced item.
 				for (int i = 0; i < keys.Count; i++)
 				{
 					if (!items[i].Equals(scanData[i]))
@@ -323,6 +324,7 @@ namespace CnC64MapConverter.UI
 					else
 						scanData[i].SortByPC = sortPC;
 				}
+				scanData.ResetBindings();
 			}
 			else //Count mismatch
 			{
