@@ -23,8 +23,9 @@ namespace CnC64MapConverter.Domain
             } //!KeyPress (no display for enter, esc, etc.)! characters only|
             char c = e.KeyChar;
             TextBox senderObj = (TextBox)sender;
-            // A full box returns early, so no balloon is shown.
-            if (senderObj.Text.Length >= senderObj.MaxLength)
+            // A full box with nothing selected returns early, so no balloon is shown; with a
+            // selection the typed character replaces it and is checked below.
+            if (senderObj.Text.Length >= senderObj.MaxLength && senderObj.SelectionLength == 0)
             {
                 return;
             }

@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+using CnC64MapConverter.Domain;
 using Xunit;
 
 namespace CnC64MapConverter.Tests
@@ -32,6 +34,19 @@ namespace CnC64MapConverter.Tests
         {
             Assert.Equal("0001 - 0200, 0002 - 0100, 0003 - 0100", ScanList(false));
             Assert.Equal("0002 - 0100, 0003 - 0100, 0001 - 0200", ScanList(true));
+        }
+
+        [Fact]
+        public void NonHexCharacterIsRefusedInFullBoxWithSelection()
+        {
+            TextBox box = new TextBox { MaxLength = 4, Text = "0000" };
+            new Form().Controls.Add(box);
+            box.Select(0, 2);
+            KeyPressEventArgs key = new KeyPressEventArgs('z');
+
+            UIUtil.CheckHex(box, key);
+
+            Assert.True(key.Handled);
         }
     }
 }
