@@ -341,10 +341,10 @@ namespace CnC64MapConverter.UI
 
 			if (selectValue.HasValue && selectValue != -1)
 			{
-				// TakeWhile counts items before the first match, so index is never -1; with no
-				// match it equals items.Count, one past the last item.
+				// TakeWhile counts items before the first match; with no match it equals
+				// items.Count, one past the last item, and the first item is selected instead.
 				int index = items.TakeWhile(x => (x.N64Value != selectValue)).Count();
-				if (index != -1)
+				if (index < items.Count)
 					lbxScanResults.SelectedIndex = index;
 				else if (results.Count > 0)
 					lbxScanResults.SelectedIndex = 0;
