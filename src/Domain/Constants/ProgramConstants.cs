@@ -44,7 +44,7 @@ namespace CnC64MapConverter.Domain.Constants
         {
             FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
             string result = string.Format("v{0}.{1}", versionInfo.FileMajorPart, versionInfo.FileMinorPart);
-            if (versionInfo.FileBuildPart > 0)
+            if (versionInfo.FileBuildPart > 0 || versionInfo.FilePrivatePart > 0)
             {
                 result += "." + versionInfo.FileBuildPart;
             }
