@@ -137,11 +137,10 @@ namespace CnC64MapConverter.UI
 			OpenFileDialog dlg = new OpenFileDialog();
 			dlg.Filter = "C&C PC/N64 map file pair (*.bin/*.map)|*.bin;*.map|All files|*.*";
 			var result = dlg.ShowDialog();
-			if (result == DialogResult.Cancel)
-				return;
-
 			string file = dlg.FileName;
 			dlg.Dispose();
+			if (result == DialogResult.Cancel)
+				return;
 
 			if (String.IsNullOrEmpty(file))
 				return;
@@ -259,11 +258,10 @@ namespace CnC64MapConverter.UI
 			OpenFileDialog dlg = new OpenFileDialog();
 			dlg.Filter = "N64 Map Scan results (*.nms)|*.nms|All Files|*.*";
 			var result = dlg.ShowDialog();
-			if (result == DialogResult.Cancel)
-				return;
-
 			String filename = dlg.FileName;
 			dlg.Dispose();
+			if (result == DialogResult.Cancel)
+				return;
 
 			if (String.IsNullOrEmpty(filename))
 				return;
