@@ -538,7 +538,7 @@ namespace CnC64MapConverter.Domain
             {
                 // Combines the bytes high byte first: high 12 and low 34 (hex) give 1234, which is
                 // 4660 in decimal.
-                return ((int)HighByte * 256) + LowByte;
+                return (HighByte * 256) + LowByte;
             }
         }
         public bool Equals(CnCMapCell cell)

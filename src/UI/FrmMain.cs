@@ -60,7 +60,7 @@ namespace CnC64MapConverter.UI
 
 		#region Methods
 		//This method might not be called by the main thread
-		public new void ShowMessage(String message, MessageBoxIcon icon)
+		public void ShowMessage(String message, MessageBoxIcon icon)
 		{
 			// The message and icon are packed into one object array because the delegate takes a
 			// single argument; the outer array is Invoke's argument list.
@@ -73,7 +73,7 @@ namespace CnC64MapConverter.UI
 			// conversion back to bool.
 			return Convert.ToBoolean(Invoke(new invoke_delegate_for_questionbox(ShowQuestionMessageBox), new object[] { message, okcancel }));
 		}
-		public new void Update(bool refreshUI)
+		public void Update(bool refreshUI)
 		{
 			Update();
 		}
@@ -123,7 +123,7 @@ namespace CnC64MapConverter.UI
 			string		msg		= Convert.ToString(((object[]) o)[0]);
 			MessageBoxIcon	icon	= (MessageBoxIcon) ((object[]) o)[1];
 
-			MessageBox.Show(this, Convert.ToString(msg), TITLE, MessageBoxButtons.OK, icon);
+			MessageBox.Show(this, msg, TITLE, MessageBoxButtons.OK, icon);
 		}
 		private bool ShowQuestionMessageBox(String message, bool okcancel)
 		{

@@ -76,7 +76,7 @@ namespace CnC64MapConverter.UI
             CnCMapCell N64 = new CnCMapCell(N64Value);
             CnCMapCell PC = new CnCMapCell(PCValue);
             byte[] both = new byte[] { N64.HighByte, N64.LowByte, PC.HighByte, PC.LowByte };
-            return BitConverter.ToInt32(both, 0); ;
+            return BitConverter.ToInt32(both, 0);
         }
     }
 
