@@ -38,7 +38,7 @@ namespace CnC64MapConverter.UI
 		{
 			//Load saved scan result (filename)?
 			if (!String.IsNullOrEmpty(filename) && File.Exists(filename) &&
-					Path.GetFileName(filename).EndsWith(".nms", StringComparison.InvariantCultureIgnoreCase))
+					Path.GetFileName(filename).EndsWith(ProgramConstants.EXT_NMS, StringComparison.InvariantCultureIgnoreCase))
 				scanDataFile = filename;
 
 			domainController = DomainController.Instance();
@@ -113,7 +113,7 @@ namespace CnC64MapConverter.UI
 			btnConvertBin.Enabled	= scanloaded;
 
 			lblLoadedFile.Text = !String.IsNullOrEmpty(scanDataFile) ? scanDataFile : SCANDATANOFILE;
-			string title = "N64 Map Converter " + ProgramConstants.ProgramVersion();
+			string title = TITLE + " " + ProgramConstants.ProgramVersion();
 			if (!String.IsNullOrEmpty(scanDataFile))
 				title += " - " + scanDataFile;
 			Text = title;
@@ -135,7 +135,7 @@ namespace CnC64MapConverter.UI
 		private void LoadMapFiles()
 		{
 			OpenFileDialog dlg = new OpenFileDialog();
-			dlg.Filter = "C&C PC/N64 map file pair (*.bin/*.map)|*.bin;*.map|All files|*.*";
+			dlg.Filter = ProgramConstants.FILTER_MAPS;
 			var result = dlg.ShowDialog();
 			string file = dlg.FileName;
 			dlg.Dispose();
@@ -146,8 +146,8 @@ namespace CnC64MapConverter.UI
 				return;
 
 			//Load the bin & map files
-			bool isBinFile = file.EndsWith(".bin", StringComparison.InvariantCultureIgnoreCase);
-			if (!isBinFile && !file.EndsWith(".map", StringComparison.InvariantCultureIgnoreCase))
+			bool isBinFile = file.EndsWith(ProgramConstants.EXT_BIN, StringComparison.InvariantCultureIgnoreCase);
+			if (!isBinFile && !file.EndsWith(ProgramConstants.EXT_MAP, StringComparison.InvariantCultureIgnoreCase))
 			{
 				MessageBox.Show(this, "Error: no .bin or .map file selected!", TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -159,12 +159,12 @@ namespace CnC64MapConverter.UI
 				pathBin	= file;
 				// The partner file is found by swapping the extension, so both files must share
 				// the same base name in the same folder.
-				pathMap	= file.Substring(0, file.Length - ".bin".Length) + ".map";
+				pathMap	= file.Substring(0, file.Length - ProgramConstants.EXT_BIN.Length) + ProgramConstants.EXT_MAP;
 			}
 			else
 			{
 				pathMap	= file;
-				pathBin	= file.Substring(0, file.Length - ".map".Length) + ".bin";
+				pathBin	= file.Substring(0, file.Length - ProgramConstants.EXT_MAP.Length) + ProgramConstants.EXT_BIN;
 			}
 			if (!File.Exists(pathBin))
 			{
@@ -228,7 +228,7 @@ namespace CnC64MapConverter.UI
 			String filename;
 			using (SaveFileDialog dlg = new SaveFileDialog())
 			{
-				dlg.Filter = "N64 Map Scan results (*.nms)|*.nms|All Files|*.*";
+				dlg.Filter = ProgramConstants.FILTER_SCAN;
 
 				var result = dlg.ShowDialog();			
 				if (result == DialogResult.Cancel)
@@ -256,7 +256,7 @@ namespace CnC64MapConverter.UI
 		private void BtnLoadScan_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog dlg = new OpenFileDialog();
-			dlg.Filter = "N64 Map Scan results (*.nms)|*.nms|All Files|*.*";
+			dlg.Filter = ProgramConstants.FILTER_SCAN;
 			var result = dlg.ShowDialog();
 			String filename = dlg.FileName;
 			dlg.Dispose();
@@ -388,7 +388,7 @@ namespace CnC64MapConverter.UI
 			String fileToConvert;
 			using (OpenFileDialog dlg = new OpenFileDialog())
 			{
-				dlg.Filter = toN64 ? "C&C PC map file (*.bin)|*.bin|All files|*.*" : "C&C N64 map file (*.map)|*.map|All files|*.*";
+				dlg.Filter = toN64 ? ProgramConstants.FILTER_BIN : ProgramConstants.FILTER_MAP;
 
 				var result = dlg.ShowDialog();			
 				if (result == DialogResult.Cancel)
@@ -401,8 +401,8 @@ namespace CnC64MapConverter.UI
 
 			//Get the filename
 			string filename = fileToConvert.Substring(fileToConvert.LastIndexOf('\\')+1);
-			string fromExt = (toN64) ? ".bin" : ".map";
-			string toExt = (toN64) ? ".map" : ".bin";
+			string fromExt = (toN64) ? ProgramConstants.EXT_BIN : ProgramConstants.EXT_MAP;
+			string toExt = (toN64) ? ProgramConstants.EXT_MAP : ProgramConstants.EXT_BIN;
 			// A file with the source extension gets the target extension; any other extension is
 			// replaced, and a file already carrying the target extension keeps its full path.
 			if (fileToConvert.EndsWith(fromExt))
@@ -414,7 +414,7 @@ namespace CnC64MapConverter.UI
 			String convertToFile;
 			using (SaveFileDialog dlg = new SaveFileDialog())
 			{
-				dlg.Filter = (toN64) ? "C&C N64 map file (*.map)|*.map|All files|*.*" : "C&C PC map file (*.bin)|*.bin|All files|*.*";
+				dlg.Filter = (toN64) ? ProgramConstants.FILTER_MAP : ProgramConstants.FILTER_BIN;
 				dlg.InitialDirectory = Path.GetDirectoryName(filename);
 				dlg.FileName = Path.GetFileName(filename);
 
@@ -501,7 +501,7 @@ namespace CnC64MapConverter.UI
 
 			if (File.Exists(filename))
 			{
-				if (Path.GetFileName(filename).EndsWith(".nms", StringComparison.InvariantCultureIgnoreCase))
+				if (Path.GetFileName(filename).EndsWith(ProgramConstants.EXT_NMS, StringComparison.InvariantCultureIgnoreCase))
 					LoadScanResult(items[0]);
 			}
 		}
