@@ -313,11 +313,11 @@ namespace CnC64MapConverter.Domain
             {
                 // Records are written in ascending N64 key order, key then value, high byte first,
                 // so LoadScan reads the same mapping back.
-                List<int> kys = new List<int>(m_N64MapValues.Keys);
-                kys.Sort();
+                List<int> keys = new List<int>(m_N64MapValues.Keys);
+                keys.Sort();
                 CnCMapCell target;
                 CnCMapCell value;
-                foreach (int k in kys)
+                foreach (int k in keys)
                 {
                     target = new CnCMapCell(k);
                     value = m_N64MapValues[k];
@@ -412,25 +412,25 @@ namespace CnC64MapConverter.Domain
         /// </summary>
         private Dictionary<int, CnCMapCell[]> GetReverseMapping(bool showErrors)
         {
-            Dictionary<int, CnCMapCell[]> temp = new Dictionary<int, CnCMapCell[]>();
+            Dictionary<int, CnCMapCell[]> reverseMapping = new Dictionary<int, CnCMapCell[]>();
             List<CnCMapCell> doubleVal = new List<CnCMapCell>();
             CnCMapCell pcVal;
-            CnCMapCell[] corst;
-            CnCMapCell[] newCorst;
+            CnCMapCell[] n64Keys;
+            CnCMapCell[] newN64Keys;
             foreach (int k in m_N64MapValues.Keys)
             {
                 pcVal = m_N64MapValues[k];
-                if (!temp.ContainsKey(pcVal.Value))
+                if (!reverseMapping.ContainsKey(pcVal.Value))
                 {
-                    temp.Add(pcVal.Value, new CnCMapCell[] { new CnCMapCell(k) });
+                    reverseMapping.Add(pcVal.Value, new CnCMapCell[] { new CnCMapCell(k) });
                 }
                 else
                 {
-                    corst = temp[pcVal.Value];
-                    newCorst = new CnCMapCell[corst.Length + 1];
-                    Array.Copy(corst, newCorst, corst.Length);
-                    newCorst[corst.Length] = new CnCMapCell(k);
-                    temp[pcVal.Value] = newCorst;
+                    n64Keys = reverseMapping[pcVal.Value];
+                    newN64Keys = new CnCMapCell[n64Keys.Length + 1];
+                    Array.Copy(n64Keys, newN64Keys, n64Keys.Length);
+                    newN64Keys[n64Keys.Length] = new CnCMapCell(k);
+                    reverseMapping[pcVal.Value] = newN64Keys;
                     if (!doubleVal.Contains(pcVal))
                     {
                         doubleVal.Add(pcVal);
@@ -440,15 +440,15 @@ namespace CnC64MapConverter.Domain
             if (showErrors && doubleVal.Count > 0)
             {
                 List<string> values = new List<string>();
-                foreach (CnCMapCell missing in doubleVal)
+                foreach (CnCMapCell doubled in doubleVal)
                 {
-                    values.Add(missing.ToString());
+                    values.Add(doubled.ToString());
                 }
-                string missingVal = String.Join(", ", values.ToArray());
-                FireMessageBox("Error in mapping: multiple values for:\n" + missingVal, MessageBoxIcon.Warning);
+                string doubledVal = String.Join(", ", values.ToArray());
+                FireMessageBox("Error in mapping: multiple values for:\n" + doubledVal, MessageBoxIcon.Warning);
             }
 
-            return temp;
+            return reverseMapping;
         }
         private void CleanupXCCMess(CnCMap map)
         {
