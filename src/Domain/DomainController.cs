@@ -444,8 +444,8 @@ namespace CnC64MapConverter.Domain
                 {
                     values.Add(doubled.ToString());
                 }
-                string doubledVal = String.Join(", ", values.ToArray());
-                FireMessageBox("Error in mapping: multiple values for:\n" + doubledVal, MessageBoxIcon.Warning);
+                string doubleValText = String.Join(", ", values.ToArray());
+                FireMessageBox("Error in mapping: multiple values for:\n" + doubleValText, MessageBoxIcon.Warning);
             }
 
             return reverseMapping;
